@@ -15,8 +15,8 @@ namespace hifi
         static void Main(string[] args)
         {
             // --- استخراج مسیر بازی ---
-            string exeDir = Assembly.GetExecutingAssembly().Location.Replace("sellenor.exe", "").Replace("hifi.exe", "");
-            // Location with the file name removed still ends in a directory separator, so plain
+            string exeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
+            // The launcher's folder, whatever its file is named, ends in a directory separator, so plain
             // concatenation points at the game executable in the launcher's own folder.
             string gameExePath = exeDir + "LittleNightmaresIII.exe";
             bool gameFileExists = File.Exists(gameExePath);
