@@ -13,7 +13,6 @@ check() { # name, launcher's file name, game's mode (- for no game), text that m
 }
 check 'no game: copied wrongly' hifi.exe - 'game started' 'فایل بازی یافت نشد'
 check 'game found: started with -fileopenlog' hifi.exe 755 '' 'فایل بازی یافت شد' 'game started with: -fileopenlog$'
-check 'renamed sellenor.exe: started' sellenor.exe 755 '' 'فایل بازی یافت شد' 'game started with: -fileopenlog$'
 check 'renamed other.exe: started' other.exe 755 '' 'فایل بازی یافت شد' 'game started with: -fileopenlog$'
 check 'game cannot start: error shown' hifi.exe 644 'game started' 'خطا در اجرا: .+'
 echo "$pass passed, $fail failed"
